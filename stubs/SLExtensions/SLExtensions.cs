@@ -11,28 +11,12 @@ namespace SLExtensions.Collections.ObjectModel
 
 namespace SLExtensions.Input
 {
-    /// <summary>
-    /// Commande qui exécute une action
-    /// </summary>
-    public class Command : ICommand
+    public class Command(Action action) : ICommand
     {
-        private Action action;
-
-        public Command(Action action)
-        {
-            this.action = action;
-        }
-
         public event EventHandler CanExecuteChanged { add { } remove { } }
 
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
+        public bool CanExecute(object parameter) => true;
 
-        public void Execute(object parameter)
-        {
-            this.action();
-        }
+        public void Execute(object parameter) => action();
     }
 }
