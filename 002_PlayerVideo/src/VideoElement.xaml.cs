@@ -42,6 +42,7 @@ namespace PlayerVideo
         private DispatcherTimer dt = new DispatcherTimer() { Interval = TimeSpan.FromSeconds(2) };
         TimelineMarkerCollection tmc = new TimelineMarkerCollection();
         int currentTimeLineMarker = -1;
+        bool majTimeLine = false;
 
         private DispatcherTimer dtPos = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(250) };
 
@@ -96,7 +97,7 @@ namespace PlayerVideo
 
         void timeLineProgress_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            if (this.mediaElement.Position.TotalMilliseconds != e.NewValue)
+            if (!this.majTimeLine && this.mediaElement.Position.TotalMilliseconds != e.NewValue)
             {
                 this.mediaElement.Position = TimeSpan.FromMilliseconds(e.NewValue);
 
@@ -114,7 +115,9 @@ namespace PlayerVideo
 
         void dtPos_Tick(object sender, EventArgs e)
         {
+            this.majTimeLine = true;
             this.timeLineProgress.Value = this.mediaElement.Position.TotalMilliseconds;
+            this.majTimeLine = false;
         }
 
        

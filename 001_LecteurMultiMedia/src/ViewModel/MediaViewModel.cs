@@ -14,11 +14,12 @@ namespace LecteurMultiMedia.ViewModel
             private set { _LoadMedias = value; }
         }
 
-        public ObservableCollection<Media> Medias = new ObservableCollection<Media>();
+        public ObservableCollection<Media> Medias { get; set; }
 
         public MediaViewModel()
         {
             this.LoadMedias = new Command(this.DoGetMedias);
+            this.Medias = new ObservableCollection<Media>();
         }
            
         public void DoGetMedias()
